@@ -274,7 +274,6 @@ namespace Shared.Tools.ListView
 			Graphics g = ppea.Graphics;
 			// get font
 			Font font = printOpt.Font;
-			float fontHeight = font.GetHeight(g);
 			RectangleF boundsOrg;
 			RectangleF bounds = new RectangleF(0, 0, 0, 0);
 			StringFormat textStyle = new StringFormat();
@@ -291,6 +290,7 @@ namespace Shared.Tools.ListView
 			{
 				font = listView.Font;
 			}
+			float fontHeight = font.GetHeight(g);
 			// set wrpping mode
 			if(printOpt.WordWrap)
 			{
@@ -661,11 +661,10 @@ namespace Shared.Tools.ListView
 						writer.Write(exportOpt.CsvSeperator);
 					}
 					string str = listView.Items[i].SubItems[k].Text;
-					// Quotes are always doubled, but the field is only put in quotes when it
-					// contains the separator. A quote or line break without the separator is
-					// written unquoted.
+					// Quotes are doubled, and the field is put in quotes when it contains the
+					// separator, a quote or a line break.
 					str = str.Replace("\"", "\"\"");
-					if(str.IndexOf(exportOpt.CsvSeperator) < 0)
+					if(str.IndexOfAny(new char[] {exportOpt.CsvSeperator, '"', '\r', '\n'}) < 0)
 					{
 						writer.Write(str);
 					}

@@ -23,8 +23,7 @@ namespace Shared.Tools.ListView
 		private bool printLandscape = false;
 		private bool printWordWrap = true;
 		/// <summary>
-		/// This font sets the line height used for all page layout. If it is null, the layout in
-		/// OnPrintPage fails before any fallback.
+		/// This font sets the line height used for all page layout.
 		/// </summary>
 		private Font printFont = new Font("Times New Roman", 9.75f);
 		private bool printRepeatColumnHeader = true;
