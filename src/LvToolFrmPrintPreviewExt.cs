@@ -661,6 +661,8 @@ namespace Shared.Tools.ListView
                     // its page handler can limit output to this range.
                     this.lvTool.PrintFromPage = printDialog.PrinterSettings.FromPage;
                     this.lvTool.PrintToPage = printDialog.PrinterSettings.ToPage;
+                    // mono's preview control leaves its preview controller on the document
+                    this.printPreviewControl.Document.PrintController = new StandardPrintController();
                     bool retry = true;
                     // Repeats until printing succeeds or the user picks Cancel. The form closes in
                     // either case.
