@@ -679,6 +679,9 @@ namespace Shared.Tools.ListView
 			                    MessageBoxIcon.Error) == DialogResult.Retry;
 	                    }
                     }
+                    // the range was for this print only
+                    this.lvTool.PrintFromPage = 0;
+                    this.lvTool.PrintToPage = 0;
                     this.Close();
                 }
             }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -21,11 +22,9 @@ namespace Shared.Tools.ListView.Tests
 			return null;
 		}
 
-		[Fact]
-		public void ExtendedPreviewRendersAndShowsThePageCount()
+		// the preview's status bar once it has rendered
+		private static StatusBar ShowPreview(LvTool lvTool)
 		{
-			LvTool lvTool = new LvTool(TestList.MakeLong(150));
-			lvTool.PrintProperties.SelectedRows = false;
 			// as LvTool.ShowPrintPreview opens it
 			lvTool.FrmPrintPreview = new LvToolFrmPrintPreviewExt(lvTool);
 			lvTool.FrmPrintPreview.Show();
@@ -35,6 +34,15 @@ namespace Shared.Tools.ListView.Tests
 				Application.DoEvents();
 				Thread.Sleep(20);
 			}
+			return statusBar;
+		}
+
+		[Fact]
+		public void ExtendedPreviewRendersAndShowsThePageCount()
+		{
+			LvTool lvTool = new LvTool(TestList.MakeLong(150));
+			lvTool.PrintProperties.SelectedRows = false;
+			StatusBar statusBar = ShowPreview(lvTool);
 			Assert.Equal("Seite 1", statusBar.Panels[0].Text);
 			Assert.Equal("Seiten: 3", statusBar.Panels[1].Text);
 			Assert.Equal("Zoom: Auto", statusBar.Panels[2].Text);
@@ -42,6 +50,49 @@ namespace Shared.Tools.ListView.Tests
 			// closing hands the preview back to the LvTool
 			lvTool.FrmPrintPreview.Close();
 			Assert.Null(lvTool.FrmPrintPreview);
+		}
+
+		[Fact]
+		public void ExtendedPreviewPrintsThePagesPickedForThatPrintOnly()
+		{
+			LvTool lvTool = new LvTool(TestList.MakeLong(150));
+			lvTool.PrintProperties.SelectedRows = false;
+			ShowPreview(lvTool);
+			// picks pages 2 to 2 in mono's print dialog once it is open, then OK
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach(Form form in Application.OpenForms)
+				{
+					if(form.Text != "Print")
+					{
+						continue;
+					}
+					timer.Stop();
+					// mono's layout: its range box holds All, Pages, Selection, from, its box, to, its box; OK is the fourth control
+					GroupBox range = (GroupBox)form.Controls[1];
+					((RadioButton)range.Controls[1]).Checked = true;
+					range.Controls[4].Text = "2";
+					range.Controls[6].Text = "2";
+					((Button)form.Controls[3]).PerformClick();
+					return;
+				}
+			};
+			timer.Start();
+			ToolBar toolBar = Find<ToolBar>(lvTool.FrmPrintPreview);
+			foreach(ToolBarButton button in toolBar.Buttons)
+			{
+				if(button.Text == "Drucken")
+				{
+					typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(toolBar, new object[] {new ToolBarButtonClickEventArgs(button)});
+				}
+			}
+			Assert.Null(lvTool.FrmPrintPreview);
+			// the next preview shows all pages again
+			Assert.Equal("Seiten: 3", ShowPreview(lvTool).Panels[1].Text);
+			lvTool.FrmPrintPreview.Close();
 		}
 
 		[Fact]
