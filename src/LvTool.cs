@@ -482,6 +482,11 @@ namespace Shared.Tools.ListView
 				// advance row index
 				currentPrintRowIndex++;
 			}
+			// unselected rows left after a full page need no page of their own
+			while(printOpt.SelectedRows && currentPrintRowIndex < listView.Items.Count && !listView.Items[currentPrintRowIndex].Selected)
+			{
+				currentPrintRowIndex++;
+			}
 			// print page number
 			if(printOpt.PrintPageNumber != PrintPageNumberValues.None)
 			{
@@ -556,7 +561,7 @@ namespace Shared.Tools.ListView
 					columnsWidth += ch.Width;
 				}
 			}
-			writer.Write("  <TABLE %s WIDTH=\"");
+			writer.Write("  <TABLE WIDTH=\"");
 			writer.Write(exportOpt.HtmlWidthPercent);
 			writer.Write("%\" BORDER = \"");
 			writer.Write(exportOpt.HtmlBorder);

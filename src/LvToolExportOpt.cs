@@ -79,7 +79,7 @@ namespace Shared.Tools.ListView
 		// exportcsvseperator
 		[GlobalizedPropertyAttribute("OPT_EXPCSVSEPERATOR_NAME", Category = "OPT_EXPCSV_CAT",
 		Description = "OPT_EXPCSVSEPERATOR_DESC", Table = "Shared.Tools.ListView.strings"),
-		DefaultValue(",")]
+		DefaultValue(',')]
 		public char CsvSeperator
 		{
 			get { return exportCsvSeperator; }

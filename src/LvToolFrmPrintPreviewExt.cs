@@ -608,6 +608,7 @@ namespace Shared.Tools.ListView
                 if (frmSelectPage.ShowDialog() == DialogResult.OK) {
                     this.printPreviewControl.StartPage = frmSelectPage.Page - 1;
                 }
+                frmSelectPage.Dispose();
             }
             // Cycles Auto, 500, 200, 100, 75, 50, 25, 10, then back to Auto. PerformClick runs the
             // menu handler, so the check marks and status bar stay in step with the zoom.
