@@ -412,8 +412,9 @@ namespace Shared.Tools.ListView
 				bounds.Y += fontHeight;
 				bounds.Height -= fontHeight;
 			}
-			// draw the listview rows
-			while (currentPrintRowIndex < listView.Items.Count && bounds.Height > 0)
+			// draw the listview rows; unselected rows are passed over even on a full page
+			while (currentPrintRowIndex < listView.Items.Count && (bounds.Height > 0 ||
+				printOpt.SelectedRows && !listView.Items[currentPrintRowIndex].Selected))
 			{
 				// Unselected rows are passed over without using page space, when only selected
 				// rows are printed.
@@ -480,11 +481,6 @@ namespace Shared.Tools.ListView
 				bounds.Y += rowHeight * fontHeight;
 				bounds.Height -= rowHeight * fontHeight;
 				// advance row index
-				currentPrintRowIndex++;
-			}
-			// unselected rows left after a full page need no page of their own
-			while(printOpt.SelectedRows && currentPrintRowIndex < listView.Items.Count && !listView.Items[currentPrintRowIndex].Selected)
-			{
 				currentPrintRowIndex++;
 			}
 			// print page number
