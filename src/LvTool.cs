@@ -16,7 +16,7 @@ namespace Shared.Tools.ListView
 		// private resource strings
 		private ResourceManager resStrings = new ResourceManager("Shared.Tools.ListView.strings", typeof(LvTool).Assembly);
 		// private members:
-		// printOpt of tLrView
+		// printOpt of the ListView
 		private LvToolPrintOpt printOpt = new LvToolPrintOpt();
 		public LvToolPrintOpt PrintProperties 
 		{
@@ -115,7 +115,7 @@ namespace Shared.Tools.ListView
 		public void ShowExportProperties()
 		{
 			LvToolFrmProperties frmOpt = new LvToolFrmProperties(this, LvToolFrmProperties.Properties.ExportProperties);
-			DialogResult dR = frmOpt.ShowDialog();
+			frmOpt.ShowDialog();
 		}
 
 		// show the print properties
@@ -583,9 +583,8 @@ namespace Shared.Tools.ListView
 				}
 			}
 			writer.WriteLine("  </TR>");
-			Color currentColor = Color.White;
+			Color currentColor = exportOpt.HtmlBackColorEven;
 			Color newColor;
-			currentColor = exportOpt.HtmlBackColorEven;
 			for(int i = 0; i < listView.Items.Count; i++)
 			{
 				if(!selectedRows || listView.SelectedItems.Contains(listView.Items[i]))
