@@ -183,7 +183,7 @@ namespace Shared.Tools.ListView
             this.toolBar.TextAlign = ((System.Windows.Forms.ToolBarTextAlign)(resources.GetObject("toolBar.TextAlign")));
             this.toolBar.Visible = ((bool)(resources.GetObject("toolBar.Visible")));
             this.toolBar.Wrappable = ((bool)(resources.GetObject("toolBar.Wrappable")));
-            this.toolBar.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBar1_ButtonClick);
+            this.toolBar.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBar_ButtonClick);
             // 
             // btnFirstPage
             // 
@@ -581,7 +581,7 @@ namespace Shared.Tools.ListView
             this.printPreviewControl.InvalidatePreview();
         }
 
-        private void toolBar1_ButtonClick(object sender,
+        private void toolBar_ButtonClick(object sender,
             System.Windows.Forms.ToolBarButtonClickEventArgs e)
         {
             if (e.Button == this.btnFirstPage) {
@@ -712,25 +712,22 @@ namespace Shared.Tools.ListView
 
         private void UpdateStatusBar()
         {
-            System.Resources.ResourceManager resources =
-                new System.Resources.ResourceManager(typeof(LvToolFrmPrintPreviewExt).Namespace + ".strings",
-                System.Reflection.Assembly.GetExecutingAssembly());
             // StartPage is 0-based, so the status bar shows page 1 for StartPage 0.
             int page = this.printPreviewControl.StartPage + 1;
-            this.statusBar.Panels[0].Text = String.Format(resources.GetString("STB_PAGE"), page.ToString());
+            this.panelCurrentPage.Text = String.Format(resStrings.GetString("STB_PAGE"), page.ToString());
 
             int pages = this.lvTool.PrintPageCount;
-            this.statusBar.Panels[1].Text = String.Format(resources.GetString("STB_PAGES"), pages.ToString());
+            this.panelMaxPage.Text = String.Format(resStrings.GetString("STB_PAGES"), pages.ToString());
 
             // Truncated to whole percent. For example, 0.75 shows as 75, and 0.3
             // (30.000000000000004) shows as 30.
             int zoom = (int) (this.printPreviewControl.Zoom * 100.0);
             if (this.printPreviewControl.AutoZoom) {
-                this.statusBar.Panels[2].Text =
-                    resources.GetString("STP_ZOOMA");
+                this.panelZoom.Text =
+                    resStrings.GetString("STP_ZOOMA");
             } else {
-                this.statusBar.Panels[2].Text =
-                    String.Format(resources.GetString("STB_ZOOM"), zoom.ToString());
+                this.panelZoom.Text =
+                    String.Format(resStrings.GetString("STB_ZOOM"), zoom.ToString());
             }
         }
 
